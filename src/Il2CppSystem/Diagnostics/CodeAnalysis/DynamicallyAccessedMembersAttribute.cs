@@ -59,6 +59,15 @@ public sealed class DynamicallyAccessedMembersAttribute : Attribute
         NativeMethodInfoPtr_get_MemberTypes_Public_get_DynamicallyAccessedMemberTypes_0 = Il2CppInterop.Runtime.IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<DynamicallyAccessedMembersAttribute>.NativeClassPtr, 100663301);
     }
 
+    public unsafe DynamicallyAccessedMembersAttribute(DynamicallyAccessedMemberTypes memberTypes) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<DynamicallyAccessedMembersAttribute>.NativeClassPtr))
+    {
+        nint* intPtr = stackalloc nint[1];
+        intPtr[0] = (nint)(&memberTypes);
+        // Runs the native constructor, which stores the flag set in the backing field.
+        nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_DynamicallyAccessedMemberTypes_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, out var num);
+        Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(num);
+    }
+
     public DynamicallyAccessedMembersAttribute(nint pointer)
         : base(pointer)
     {
