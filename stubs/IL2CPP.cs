@@ -23,7 +23,6 @@ public static unsafe class IL2CPP
     {
         const string image = "protobuf-net.Core.dll";
         ExceptionClass = AddClass("mscorlib.dll", "System", "Exception");
-        Fields.Add(new(ExceptionClass, "_message"));
         Methods.Add(new(AddClass(image, "Microsoft.CodeAnalysis", "EmbeddedAttribute"), 100663297, (obj, args) => 0));
         Methods.Add(new(AddClass(image, "System.Runtime.CompilerServices", "IsUnmanagedAttribute"), 100663298, (obj, args) => 0));
         nint memberTypes = AddClass(image, "System.Diagnostics.CodeAnalysis", "DynamicallyAccessedMemberTypes");
@@ -55,7 +54,11 @@ public static unsafe class IL2CPP
 
     internal static string ExceptionMessage(nint exception) => Marshal.PtrToStringUni(*(nint*)(exception + HeaderSize))!;
 
-    private static string ClassName(nint klass) => $"{Classes[(int)klass - 1].Namespace}.{Classes[(int)klass - 1].Name}";
+    private static string ClassName(nint klass)
+    {
+        NativeClass native = Classes[(int)klass - 1];
+        return $"{native.Namespace}.{native.Name}";
+    }
 
     public static nint GetIl2CppClass(string assemblyName, string namespaze, string className) =>
         Classes.FindIndex(c => c.Assembly == assemblyName && c.Namespace == namespaze && c.Name == className) + 1;
@@ -90,11 +93,17 @@ public static unsafe class IL2CPP
     {
         exc = 0;
         if (method == 0)
+        {
             exc = NewException("Method not found in the image.");
-        else if (*(nint*)obj != Methods[(int)method - 1].Class)
-            exc = NewException($"An object of {ClassName(*(nint*)obj)} is not a {ClassName(Methods[(int)method - 1].Class)}.");
-        else
-            return Methods[(int)method - 1].Body(obj, (nint)param);
-        return 0;
+            return 0;
+        }
+        NativeMethod native = Methods[(int)method - 1];
+        nint klass = *(nint*)obj;
+        if (klass != native.Class)
+        {
+            exc = NewException($"An object of {ClassName(klass)} is not a {ClassName(native.Class)}.");
+            return 0;
+        }
+        return native.Body(obj, (nint)param);
     }
 }
