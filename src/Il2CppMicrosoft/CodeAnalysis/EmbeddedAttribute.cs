@@ -24,14 +24,13 @@ public sealed class EmbeddedAttribute : Il2CppSystem.Attribute
     [CachedScanResults(RefRangeStart = 137, RefRangeEnd = 338, XrefRangeStart = 137, XrefRangeEnd = 338, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
     public unsafe EmbeddedAttribute() : this(Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<EmbeddedAttribute>.NativeClassPtr))
     {
-        nint num;
-        nint* intPtr = (nint*)null;
+        nint exception;
         // Runs the native parameterless constructor on the freshly allocated object; the null
         // argument array matches its zero parameters.
-        nint num2 = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, out num);
-        // Rethrows any native exception captured in num as a managed one, so a failed constructor
+        Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exception);
+        // Rethrows any native exception captured by the call as a managed one, so a failed constructor
         // never returns silently.
-        Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(num);
+        Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
     }
 
     public EmbeddedAttribute(nint pointer) : base(pointer)

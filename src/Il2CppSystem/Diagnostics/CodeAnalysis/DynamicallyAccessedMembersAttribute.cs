@@ -23,10 +23,10 @@ public sealed class DynamicallyAccessedMembersAttribute : Attribute
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             // Invokes the native getter; the result comes back boxed, so it is unboxed and read as
             // the enum below.
-            nint intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_MemberTypes_Public_get_DynamicallyAccessedMemberTypes_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out var intPtr);
-            // Must run before unboxing, since a failed call leaves intPtr2 unusable.
-            Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(intPtr);
-            return *(DynamicallyAccessedMemberTypes*)(void*)IL2CPP.il2cpp_object_unbox(intPtr2);
+            nint result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_MemberTypes_Public_get_DynamicallyAccessedMemberTypes_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out var exception);
+            // Must run before unboxing, since a failed call leaves result unusable.
+            Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
+            return *(DynamicallyAccessedMemberTypes*)(void*)IL2CPP.il2cpp_object_unbox(result);
         }
     }
 
@@ -61,11 +61,11 @@ public sealed class DynamicallyAccessedMembersAttribute : Attribute
 
     public unsafe DynamicallyAccessedMembersAttribute(DynamicallyAccessedMemberTypes memberTypes) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<DynamicallyAccessedMembersAttribute>.NativeClassPtr))
     {
-        nint* intPtr = stackalloc nint[1];
-        intPtr[0] = (nint)(&memberTypes);
+        nint* arguments = stackalloc nint[1];
+        arguments[0] = (nint)(&memberTypes);
         // Runs the native constructor, which stores the flag set in the backing field.
-        nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_DynamicallyAccessedMemberTypes_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, out var num);
-        Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(num);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_DynamicallyAccessedMemberTypes_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arguments, out var exception);
+        Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
     }
 
     public DynamicallyAccessedMembersAttribute(nint pointer)

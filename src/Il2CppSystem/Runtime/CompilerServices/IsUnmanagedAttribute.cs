@@ -21,13 +21,12 @@ public sealed class IsUnmanagedAttribute : Il2CppSystem.Attribute
     [CachedScanResults(RefRangeStart = 137, RefRangeEnd = 338, XrefRangeStart = 137, XrefRangeEnd = 338, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
     public unsafe IsUnmanagedAttribute() : this(Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<IsUnmanagedAttribute>.NativeClassPtr))
     {
-        nint num;
-        nint* intPtr = (nint*)null;
+        nint exception;
         // Calls the native constructor on the object allocated by il2cpp_object_new; no arguments
         // are passed, so the pointer array is null.
-        nint num2 = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, out num);
+        Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exception);
         // Converts a non-zero native exception pointer into a managed throw.
-        Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(num);
+        Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
     }
 
     public IsUnmanagedAttribute(nint pointer) : base(pointer)
