@@ -26,7 +26,7 @@ public sealed class DynamicallyAccessedMembersAttribute : Attribute
             nint result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_MemberTypes_Public_get_DynamicallyAccessedMemberTypes_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out var exception);
             // Must run before unboxing, since a failed call leaves result unusable.
             Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
-            return *(DynamicallyAccessedMemberTypes*)(void*)IL2CPP.il2cpp_object_unbox(result);
+            return *(DynamicallyAccessedMemberTypes*)IL2CPP.il2cpp_object_unbox(result);
         }
     }
 
@@ -40,11 +40,11 @@ public sealed class DynamicallyAccessedMembersAttribute : Attribute
         {
             // The field offset is added to the object's base address; it is looked up on each
             // access rather than cached.
-            return *(DynamicallyAccessedMemberTypes*)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__MemberTypes_k__BackingField));
+            return *(DynamicallyAccessedMemberTypes*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__MemberTypes_k__BackingField));
         }
         set
         {
-            *(DynamicallyAccessedMemberTypes*)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__MemberTypes_k__BackingField)) = value;
+            *(DynamicallyAccessedMemberTypes*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__MemberTypes_k__BackingField)) = value;
         }
     }
 
